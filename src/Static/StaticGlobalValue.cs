@@ -1,0 +1,9 @@
+using QRCode_Reader.Model;
+
+namespace QRCode_Reader.Static
+{
+    class StaticGlobalValue
+    {
+        public static byte GlobalDeviceAddress = 0xff;
+    }
+}

@@ -11,7 +11,6 @@ using QRCode_Reader.Util;
 using QRCode_Reader.Service;
 using QRCode_Reader.Configer;
 using QRCode_Reader.Properties;
-using QRCode_Reader.BusinessLogic;
 using QRCode_Reader.Factory;
 using System.IO.Ports;
 namespace QRCode_Reader.FormUI

@@ -1,4 +1,3 @@
-using QRCode_Reader.Model;
 
 namespace QRCode_Reader.Static
 {

@@ -8,8 +8,6 @@ using System.Drawing.Imaging;
 using ZXing;
 using ZXing.Common;
 using ZXing.QrCode;
-using QRCode_Reader.Model;
-using QRCode_Reader.Protocol;
 using QRCode_Reader.Helper;
 
 namespace QRCode_Reader.Util

@@ -5,4 +5,4 @@ cd "$(dirname "$0")"
 dotnet build Tests.csproj -nologo -v quiet
 export MONO_IOMAP=all
 xvfb-run -a mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" \
-    bin/Debug/net48/Tests.dll -parallel none "$@"
+    bin/Debug/net48/Tests.dll -noshadow -parallel none "$@"

@@ -1,0 +1,10 @@
+namespace QRCode_Reader.Factory
+{
+    /// <summary>
+    /// Forms made by FormFactory.CreateForm(FormType, object).
+    /// </summary>
+    public enum FormType
+    {
+        UpgradeForm
+    }
+}

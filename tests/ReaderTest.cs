@@ -1,0 +1,77 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using QRCode_Reader.Configer;
+using QRCode_Reader.FormUI;
+using QRCode_Reader.Util;
+
+namespace QRCode_Reader.Tests
+{
+    /// <summary>
+    /// Gives each test a fresh working folder and points the stand-ins' files into it, so a test
+    /// reads what the stand-in reader recorded.
+    /// </summary>
+    public abstract class ReaderTest : IDisposable
+    {
+        protected readonly string Folder;
+
+        protected ReaderTest()
+        {
+            Folder = Path.Combine(Path.GetTempPath(), "qrcode_reader_tests", GetType().Name + "_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Folder);
+            Directory.SetCurrentDirectory(Folder);
+            Environment.SetEnvironmentVariable("QRLIB_FRAME_LOG", Path.Combine(Folder, "frames.txt"));
+            Environment.SetEnvironmentVariable("QRLIB_VERSION", "V1.0M");
+            Environment.SetEnvironmentVariable("LOGCAT_FILE", Path.Combine(Folder, "logcat.txt"));
+            Environment.SetEnvironmentVariable("ICREADER_IMAGE", Path.Combine(Folder, "image.bin"));
+        }
+
+        public virtual void Dispose()
+        {
+            Ui.Do(() =>
+            {
+                foreach (var form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    form.Dispose();
+                }
+            });
+        }
+
+        protected string[] Frames()
+        {
+            string path = Path.Combine(Folder, "frames.txt");
+            return File.Exists(path) ? File.ReadAllLines(path) : new string[0];
+        }
+
+        protected string CfgPath(string variant)
+        {
+            return Path.Combine(Folder, "config", variant, "cfg.json");
+        }
+
+        protected void WriteCfg(string variant, PageConfigerParameters parameters)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(CfgPath(variant)));
+            JsonUtils.WriteJsonFile(JsonUtils.DoMainToJson(parameters), CfgPath(variant));
+        }
+
+        /// <summary>Opens the Connect window as Program.Main does and waits for its port lists.</summary>
+        protected ConnnectForm OpenConnectForm()
+        {
+            var form = Ui.Call(() =>
+            {
+                var f = new ConnnectForm();
+                f.Show();
+                return f;
+            });
+            Ui.WaitFor(() => Ui.Get<ToolStrip>(form, "MenuId2").Items.Count == 5, "the baud list");
+            return form;
+        }
+
+        protected void Connect(ConnnectForm form)
+        {
+            Ui.Do(() => Ui.Get<Button>(form, "mBtnConnect").PerformClick());
+            Ui.WaitFor(() => Ui.Get<Button>(form, "mBtnConnect").Text == "DisConnect", "the connection");
+        }
+    }
+}

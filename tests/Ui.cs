@@ -73,10 +73,10 @@ namespace QRCode_Reader.Tests
             }
         }
 
-        public static T WaitForForm<T>() where T : Form
+        public static T WaitForForm<T>(Func<T, bool> match = null) where T : Form
         {
             T form = null;
-            WaitFor(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible)) != null, typeof(T).Name);
+            WaitFor(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (match == null || match(f)))) != null, typeof(T).Name);
             return form;
         }
 

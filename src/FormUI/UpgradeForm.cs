@@ -5,7 +5,6 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using QRCode_Reader.Helper;
-using QRCode_Reader.Service;
 using QRCode_Reader.Static;
 
 namespace QRCode_Reader.FormUI
@@ -65,10 +64,6 @@ namespace QRCode_Reader.FormUI
 
         private void mBtnUpgrade_Click(object sender, EventArgs e)
         {
-            if (this.mUpgradeThread != null && this.mUpgradeThread.IsAlive)
-            {
-                return;
-            }
             string path = this.mTextPath.Text.Trim();
             if (path.Length == 0)
             {
@@ -80,22 +75,7 @@ namespace QRCode_Reader.FormUI
                 MyMessageBox.ShowWarning("The firmware file " + path + " does not exist!");
                 return;
             }
-            byte[] firmware;
-            try
-            {
-                firmware = File.ReadAllBytes(path);
-            }
-            catch (Exception ex)
-            {
-                LogcatService.WriteLogcat(ex);
-                MyMessageBox.ShowError("Reading the firmware file failed: " + ex.Message);
-                return;
-            }
-            if (firmware.Length == 0)
-            {
-                MyMessageBox.ShowWarning("The firmware file " + path + " is empty!");
-                return;
-            }
+            byte[] firmware = File.ReadAllBytes(path);
 
             this.mBtnUpgrade.Enabled = false;
             this.mBtnBrowse.Enabled = false;
@@ -110,30 +90,9 @@ namespace QRCode_Reader.FormUI
 
         private void UpgradeThread(object state)
         {
-            string error;
             bool stopped;
-            try
-            {
-                error = WriteFirmware((byte[])state, out stopped);
-            }
-            catch (Exception ex)
-            {
-                Log(ex);
-                error = "Firmware upgrade failed: " + ex.Message;
-                stopped = false;
-            }
-            try
-            {
-                int ret = UsbHidHelper.USBHidExitCommunicate();
-                if (ret != 0 && error == null && !stopped)
-                {
-                    error = StepFailed("USBHidExitCommunicate", ret);
-                }
-            }
-            catch (Exception ex)
-            {
-                Log(ex);
-            }
+            string error = WriteFirmware((byte[])state, out stopped);
+            UsbHidHelper.USBHidExitCommunicate();
             PostToForm(delegate { EndUpgrade(error, stopped); });
         }
 
@@ -159,14 +118,13 @@ namespace QRCode_Reader.FormUI
                 return StepFailed("GetBootladerVersion", ret);
             }
             string versionText = Encoding.ASCII.GetString(version, 0, versionLength).TrimEnd('\0');
-            PostToForm(delegate { this.mLabStatus.Text = "Bootloader version: " + versionText + ", erasing ..."; });
+            PostToForm(delegate { this.mLabStatus.Text = "Bootloader version: " + versionText; });
 
             ret = UsbHidHelper.EarseFlashApp(address);
             if (ret != 0)
             {
                 return StepFailed("EarseFlashApp", ret);
             }
-            PostToForm(delegate { this.mLabStatus.Text = "Bootloader version: " + versionText + ", writing ..."; });
 
             int pieces = 0;
             for (int offset = 0; offset < firmware.Length; offset += PIECE_SIZE)
@@ -205,21 +163,6 @@ namespace QRCode_Reader.FormUI
             return null;
         }
 
-        /// <summary>
-        /// Logs from the upgrade thread, where an exception thrown by the logger itself (for
-        /// example a missing Logcat library) would end the whole program.
-        /// </summary>
-        private static void Log(Exception ex)
-        {
-            try
-            {
-                LogcatService.WriteLogcat(ex);
-            }
-            catch (Exception)
-            {
-            }
-        }
-
         private static string StepFailed(string step, int code)
         {
             return "Firmware upgrade failed: " + step + " returned " + code + "!";
@@ -240,7 +183,7 @@ namespace QRCode_Reader.FormUI
             }
             else
             {
-                this.mLabStatus.Text = "Upgrade succeeded";
+                this.mLabStatus.Text += ", upgrade succeeded";
                 MyMessageBox.ShowMessage("Firmware upgrade succeeded!");
             }
         }

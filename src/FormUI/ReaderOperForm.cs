@@ -1,65 +1,11 @@
-using System.Drawing;
-using System.Windows.Forms;
 using QRCode_Reader.Configer;
 
 namespace QRCode_Reader.FormUI
 {
     /// <summary>
-    /// Reader page: door control, welcome text and voice, edited in a property grid. Made to sit in
-    /// a panel, so it is not a top-level window.
+    /// Reader page: door control, welcome text and voice.
     /// </summary>
-    public class ReaderOperForm : Form
+    public class ReaderOperForm : CfgPageForm<ReaderOperFormCfgParameters>
     {
-        private PropertyGrid mPropertyGrid;
-        private ReaderOperFormCfgParameters mCfgParameters = new ReaderOperFormCfgParameters();
-
-        public ReaderOperForm()
-        {
-            InitializeComponent();
-            this.mPropertyGrid.SelectedObject = this.mCfgParameters;
-        }
-
-        /// <summary>
-        /// Returns the shown record. The grid writes each edit straight into it.
-        /// </summary>
-        public ReaderOperFormCfgParameters GetCfgParameters()
-        {
-            return this.mCfgParameters;
-        }
-
-        /// <summary>
-        /// Keeps the given record and shows it in the grid.
-        /// </summary>
-        public void SetCfgParameters(ReaderOperFormCfgParameters cfgParameters)
-        {
-            this.mCfgParameters = cfgParameters;
-            this.mPropertyGrid.SelectedObject = cfgParameters;
-        }
-
-        private void InitializeComponent()
-        {
-            this.mPropertyGrid = new PropertyGrid();
-            this.SuspendLayout();
-            // 
-            // mPropertyGrid
-            // 
-            this.mPropertyGrid.Dock = DockStyle.Fill;
-            this.mPropertyGrid.Name = "mPropertyGrid";
-            this.mPropertyGrid.PropertySort = PropertySort.NoSort;
-            this.mPropertyGrid.TabIndex = 0;
-            this.mPropertyGrid.ToolbarVisible = false;
-            // 
-            // ReaderOperForm
-            // 
-            this.BackColor = Color.FromArgb(246, 246, 246);
-            this.ClientSize = new Size(940, 500);
-            this.Controls.Add(this.mPropertyGrid);
-            this.Dock = DockStyle.Fill;
-            this.FormBorderStyle = FormBorderStyle.None;
-            this.Name = "ReaderOperForm";
-            this.Text = "ReaderOperForm";
-            this.TopLevel = false;
-            this.ResumeLayout(false);
-        }
     }
 }

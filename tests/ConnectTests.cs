@@ -85,7 +85,7 @@ namespace QRCode_Reader.Tests
                     Ui.Get<TextBox>(form, "mTextComm").Text = c[0];
                     Ui.Get<TextBox>(form, "mTextBaud").Text = c[1];
                 });
-                Ui.Post(() => Ui.Get<Button>(form, "mBtnConnect").PerformClick());
+                Ui.Click(form, "mBtnConnect");
                 Assert.Equal(c[2], Ui.CloseMessageBox());
             }
             Assert.DoesNotContain(Frames(), line => line.StartsWith("open"));

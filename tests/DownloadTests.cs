@@ -8,11 +8,6 @@ namespace QRCode_Reader.Tests
 {
     public class DownloadTests : ReaderTest
     {
-        private void ClickDownload(Form form)
-        {
-            Ui.Post(() => Ui.Get<Button>(form, "mBtnDownload").PerformClick());
-        }
-
         [Fact]
         public void DownloadSendsQRCodeWGCardAndDeviceFramesInOrder()
         {
@@ -24,7 +19,7 @@ namespace QRCode_Reader.Tests
             Connect(form);
             Ui.Do(() => Ui.Get<ComboBox>(form, "mComSetAddr").SelectedIndex = 5);
 
-            ClickDownload(form);
+            Ui.Click(form, "mBtnDownload");
             Assert.Equal("Download configuration is complete！", Ui.CloseMessageBox());
 
             var frames = Frames().Where(line => line.StartsWith("0: 8")).ToArray();
@@ -38,11 +33,11 @@ namespace QRCode_Reader.Tests
         public void DownloadRefusesWithoutConnectionFileOrValidValues()
         {
             var form = OpenConnectForm();
-            ClickDownload(form);
+            Ui.Click(form, "mBtnDownload");
             Assert.Equal("Device is not connected！", Ui.CloseMessageBox());
 
             Connect(form);
-            ClickDownload(form);
+            Ui.Click(form, "mBtnDownload");
             var box = Ui.WaitForForm<Form>(f => f.GetType().Name == "MessageBoxForm");
             string message = Ui.Call(() => Ui.Get<string>(box, "msgbox_text"));
             Ui.Do(() => box.Close());
@@ -51,7 +46,7 @@ namespace QRCode_Reader.Tests
             var parameters = CfgParametersUtils.GetDefaultParameters("M");
             parameters.Setting2_QRCodeEffectiveTime = "300";
             WriteCfg("M", parameters);
-            ClickDownload(form);
+            Ui.Click(form, "mBtnDownload");
             Assert.Equal("Write configuration failed！", Ui.CloseMessageBox());
             Assert.Contains("The valid time of the QR code is error", File.ReadAllText(Path.Combine(Folder, "logcat.txt")));
             Assert.DoesNotContain(Frames(), line => line.StartsWith("0: 8"));

@@ -68,6 +68,13 @@ namespace QRCode_Reader.Tests
             return form;
         }
 
+        /// <summary>Opens the title-bar settings menu and picks an item, as a user does.</summary>
+        protected void ChooseSetting(ConnnectForm form, string item)
+        {
+            Ui.Do(() => ((Button)form.Controls.Find("mSystemBtnSetting", false).Single()).PerformClick());
+            Ui.Post(() => Ui.Get<ToolStripMenuItem>(form, item).PerformClick());
+        }
+
         protected void Connect(ConnnectForm form)
         {
             Ui.Do(() => Ui.Get<Button>(form, "mBtnConnect").PerformClick());

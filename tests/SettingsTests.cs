@@ -22,21 +22,15 @@ namespace QRCode_Reader.Tests
             return (T)FormFactory.CreateDeviceForm((int)page);
         }
 
-        private static void Click(Form form, string button)
-        {
-            Ui.Post(() => Ui.Get<Button>(form, button).PerformClick());
-        }
-
         [Fact]
         public void AdvancedSettingsWriteSaveLoadAndFeedTheDownload()
         {
             var connect = OpenConnectForm();
-            Ui.Do(() => ((Button)connect.Controls.Find("mSystemBtnSetting", false).Single()).PerformClick());
-            Ui.Post(() => Ui.Get<ToolStripMenuItem>(connect, "进入主页面ToolStripMenuItem").PerformClick());
+            ChooseSetting(connect, "进入主页面ToolStripMenuItem");
             var main = Ui.WaitForForm<MainForm>();
 
             Ui.Do(() => Ui.Get<ComboBox>(main, "mComVariant").SelectedItem = "E");
-            Click(main, "mBtnDefault");
+            Ui.Click(main, "mBtnDefault");
             Ui.WaitFor(() => File.Exists(CfgPath("E")) && QRCodePage.GetCfgParameters().WGMode == "0", "E's defaults");
             Assert.Equal("true", CardPage<DeviceOper31Form>(FormFactory.DeviceForm.FORM_DEVICE_31).GetCfgParameters().Check_ID);
 
@@ -47,26 +41,26 @@ namespace QRCode_Reader.Tests
                 Ui.Get<CheckBox>(page3, "mCheckDevelopMode").Checked = true;
                 CardPage<DeviceOper32Form>(FormFactory.DeviceForm.FORM_DEVICE_32).GetCfgParameters().ContentStart = "2";
             });
-            Click(main, "mBtnSave");
+            Ui.Click(main, "mBtnSave");
             Func<PageConfigerParameters> saved = () => (PageConfigerParameters)JsonUtils.JsonToDoMain<PageConfigerParameters>(JsonUtils.ReadJsonFile(CfgPath("E")));
             Ui.WaitFor(() => saved().Setting2_QRCodeDoorID == "7", "the saved file");
             Assert.Equal("true", saved().Setting3_IsOpenDevelopMode);
             Assert.Equal("2", saved().Setting3_ContentStart);
 
             Ui.Do(() => QRCodePage.GetCfgParameters().QRCodeDoorID = "9");
-            Click(main, "mBtnLoad");
+            Ui.Click(main, "mBtnLoad");
             Ui.WaitFor(() => QRCodePage.GetCfgParameters().QRCodeDoorID == "7", "the loaded file");
 
             Ui.Do(() => Ui.Get<ComboBox>(main, "mComVariant").SelectedItem = "A");
-            Click(main, "mBtnLoad");
+            Ui.Click(main, "mBtnLoad");
             Assert.Contains(Path.Combine("config", "A"), Ui.CloseMessageBox().Replace('\\', '/').Replace('/', Path.DirectorySeparatorChar));
             Ui.Do(() => Assert.Equal("7", QRCodePage.GetCfgParameters().QRCodeDoorID));
 
-            Click(main, "mBtnBack");
+            Ui.Click(main, "mBtnBack");
             Ui.WaitFor(() => connect.Visible && !main.Visible, "the Connect window");
             Environment.SetEnvironmentVariable("QRLIB_VERSION", "V1.0E");
             Connect(connect);
-            Ui.Post(() => Ui.Get<Button>(connect, "mBtnDownload").PerformClick());
+            Ui.Click(connect, "mBtnDownload");
             Assert.Equal("Download configuration is complete！", Ui.CloseMessageBox());
             Assert.StartsWith("0: 82 01 07", Frames().First(line => line.StartsWith("0: 82")));
         }

@@ -54,6 +54,12 @@ namespace QRCode_Reader.Tests
             }));
         }
 
+        /// <summary>Posts a click on the owner's button, so a modal dialog it opens leaves the test free.</summary>
+        public static void Click(object owner, string button)
+        {
+            Post(() => Get<Button>(owner, button).PerformClick());
+        }
+
         public static void WaitFor(Func<bool> condition, string what, int timeoutMs = 15000)
         {
             var end = DateTime.Now.AddMilliseconds(timeoutMs);

@@ -13,8 +13,7 @@ namespace QRCode_Reader.Tests
     {
         private UpgradeForm OpenUpgrade(ConnnectForm connect)
         {
-            Ui.Do(() => ((Button)connect.Controls.Find("mSystemBtnSetting", false).Single()).PerformClick());
-            Ui.Post(() => Ui.Get<ToolStripMenuItem>(connect, "固件在线升级UToolStripMenuItem").PerformClick());
+            ChooseSetting(connect, "固件在线升级UToolStripMenuItem");
             Ui.WaitForForm<UpgradeDialogForm>();
             return Ui.Call(() => (UpgradeForm)FormFactory.CreateForm(FormType.UpgradeForm, null));
         }
@@ -30,7 +29,7 @@ namespace QRCode_Reader.Tests
             var upgrade = OpenUpgrade(connect);
 
             Ui.Do(() => Ui.Get<TextBox>(upgrade, "mTextPath").Text = path);
-            Ui.Post(() => Ui.Get<Button>(upgrade, "mBtnUpgrade").PerformClick());
+            Ui.Click(upgrade, "mBtnUpgrade");
             Assert.Equal("Firmware upgrade succeeded!", Ui.CloseMessageBox());
             Ui.Do(() =>
             {
@@ -40,7 +39,9 @@ namespace QRCode_Reader.Tests
             });
             Assert.Equal(firmware, File.ReadAllBytes(Path.Combine(Folder, "image.bin")));
 
-            Ui.Do(() => Ui.WaitForForm<UpgradeDialogForm>().Close());
+            var dialog = Ui.WaitForForm<UpgradeDialogForm>();
+            Ui.Do(() => dialog.Close());
+            Ui.WaitFor(() => !Application.OpenForms.OfType<UpgradeDialogForm>().Any(), "the closed dialog");
             var again = OpenUpgrade(connect);
             Ui.Do(() => Assert.True(again.Visible && !again.IsDisposed && Ui.Get<Button>(again, "mBtnUpgrade").Enabled));
         }
@@ -50,7 +51,7 @@ namespace QRCode_Reader.Tests
         {
             var upgrade = OpenUpgrade(OpenConnectForm());
             Ui.Do(() => Ui.Get<TextBox>(upgrade, "mTextPath").Text = Path.Combine(Folder, "none.bin"));
-            Ui.Post(() => Ui.Get<Button>(upgrade, "mBtnUpgrade").PerformClick());
+            Ui.Click(upgrade, "mBtnUpgrade");
             Assert.Contains("none.bin", Ui.CloseMessageBox());
             Ui.Do(() => Assert.Equal(0, Ui.Get<ProgressBar>(upgrade, "mProgress").Value));
             Assert.False(File.Exists(Path.Combine(Folder, "image.bin")));
@@ -60,8 +61,7 @@ namespace QRCode_Reader.Tests
         public void AboutShowsNameAndVersion()
         {
             var connect = OpenConnectForm();
-            Ui.Do(() => ((Button)connect.Controls.Find("mSystemBtnSetting", false).Single()).PerformClick());
-            Ui.Post(() => Ui.Get<ToolStripMenuItem>(connect, "mMenuBtnOpenURL").PerformClick());
+            ChooseSetting(connect, "mMenuBtnOpenURL");
             var about = Ui.WaitForForm<AboutDialogForm>();
             Ui.Do(() =>
             {

@@ -29,6 +29,18 @@ namespace QRCode_Reader.Tests
 
         public virtual void Dispose()
         {
+            // A download's worker resets the Download button from inside the form's lock, which
+            // FormClosing takes too: closing before that reset would wait on it for ever.
+            Ui.WaitFor(() => Application.OpenForms.OfType<ConnnectForm>().All(f => Ui.Get<Button>(f, "mBtnDownload").Text == "Download"), "the download to end");
+            // Closing, newest first, ends each modal loop and so the posted click that opened it.
+            Ui.Do(() =>
+            {
+                foreach (var form in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                {
+                    form.Close();
+                }
+            });
+            Ui.WaitFor(() => !Ui.Busy, "the posted clicks to return");
             Ui.Do(() =>
             {
                 foreach (var form in Application.OpenForms.Cast<Form>().ToList())

@@ -15,22 +15,38 @@ namespace QRCode_Reader.Tests
     {
         private static readonly Control marshal;
         private static Exception posted;
+        private static int running;
 
         static Ui()
         {
             Control control = null;
+            Exception failed = null;
             var ready = new ManualResetEvent(false);
             var thread = new Thread(() =>
             {
-                control = new Control();
-                control.CreateControl();
+                try
+                {
+                    control = new Control();
+                    control.CreateControl();
+                }
+                catch (Exception ex)
+                {
+                    failed = ex;
+                }
                 ready.Set();
-                Application.Run();
+                if (failed == null)
+                {
+                    Application.Run();
+                }
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
             thread.Start();
             ready.WaitOne();
+            if (failed != null)
+            {
+                throw new InvalidOperationException("The UI thread could not start (no X display?)", failed);
+            }
             marshal = control;
         }
 
@@ -47,12 +63,17 @@ namespace QRCode_Reader.Tests
         /// <summary>Runs the action on the UI thread without waiting, e.g. a click that opens a modal dialog.</summary>
         public static void Post(Action action)
         {
+            Interlocked.Increment(ref running);
             marshal.BeginInvoke(new Action(() =>
             {
                 try { action(); }
                 catch (Exception ex) { posted = ex; }
+                finally { Interlocked.Decrement(ref running); }
             }));
         }
+
+        /// <summary>True while a posted action runs, e.g. a click whose modal dialog has not returned yet.</summary>
+        public static bool Busy => Volatile.Read(ref running) > 0;
 
         /// <summary>Posts a click on the owner's button, so a modal dialog it opens leaves the test free.</summary>
         public static void Click(object owner, string button)

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using QRCode_Reader.Factory;
 using QRCode_Reader.FormUI;
@@ -41,7 +40,7 @@ namespace QRCode_Reader.Tests
 
             var dialog = Ui.WaitForForm<UpgradeDialogForm>();
             Ui.Do(() => dialog.Close());
-            Ui.WaitFor(() => !Application.OpenForms.OfType<UpgradeDialogForm>().Any(), "the closed dialog");
+            Ui.WaitFor(() => !Ui.Busy, "the closed dialog's ShowDialog to return");
             var again = OpenUpgrade(connect);
             Ui.Do(() => Assert.True(again.Visible && !again.IsDisposed && Ui.Get<Button>(again, "mBtnUpgrade").Enabled));
         }

@@ -41,13 +41,6 @@ namespace QRCode_Reader.Tests
                 }
             });
             Ui.WaitFor(() => !Ui.Busy, "the posted clicks to return");
-            Ui.Do(() =>
-            {
-                foreach (var form in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    form.Dispose();
-                }
-            });
         }
 
         protected string[] Frames()

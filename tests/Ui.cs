@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -26,6 +27,11 @@ namespace QRCode_Reader.Tests
             {
                 try
                 {
+                    // Starting GDI+ opens the display and closes it at once (libgdiplus reads its
+                    // DPI). Xvfb here now and then drops a connection that follows a close that
+                    // closely, and Windows Forms opens the display once only, so it waits a moment.
+                    new Bitmap(1, 1).Dispose();
+                    Thread.Sleep(200);
                     control = new Control();
                     control.CreateControl();
                 }

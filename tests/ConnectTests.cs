@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using QRCode_Reader.Helper;
 using QRCode_Reader.Properties;
@@ -53,6 +55,70 @@ namespace QRCode_Reader.Tests
                 Assert.Equal("", Ui.Get<Label>(form, "mTextFirmwareVersion").Text);
             });
             Assert.Equal("close", Frames().Last());
+
+            // A 2-byte reply carries no version.
+            System.Environment.SetEnvironmentVariable("QRLIB_VERSION", "V1");
+            Ui.Do(() => Ui.Get<Button>(form, "mBtnConnect").PerformClick());
+            Ui.WaitFor(() => Ui.Get<Label>(form, "mLabBtnShowMainForm").Enabled, "the failed connection");
+            Ui.Do(() =>
+            {
+                Assert.StartsWith("Failed to connect to the QR code device.", Ui.Get<Label>(form, "mLabStatus").Text);
+                Assert.Equal("Connect", Ui.Get<Button>(form, "mBtnConnect").Text);
+            });
+            Assert.Equal("close", Frames().Last());
+        }
+
+        [Fact]
+        public void ConnectClickedWhileTheScanThreadReportsToTheWindowDoesNotHang()
+        {
+            var form = OpenConnectForm();
+            var ui = Ui.Call(() => Thread.CurrentThread);
+            var button = Ui.Get<Button>(form, "mBtnConnect");
+            var status = Ui.Get<Label>(form, "mLabStatus");
+            var clicked = new ManualResetEvent(false);
+            // Keeps the window busy while the scan thread reports to it, then clicks Connect.
+            Action clickLater = () => Ui.Post(() =>
+            {
+                Thread.Sleep(300);
+                button.PerformClick();
+                clicked.Set();
+            });
+            Action waitForTheClick = () =>
+            {
+                bool returned = clicked.WaitOne(5000);
+                if (!returned)
+                {
+                    ui.Interrupt();
+                }
+                Assert.True(returned, "Connect waited for ever on the scan thread");
+                clicked.Reset();
+            };
+
+            // Stop, and Connect while the scan thread reports from its finally block.
+            Ui.Do(() =>
+            {
+                button.PerformClick();
+                EventHandler stopped = null;
+                stopped = (sender, e) =>
+                {
+                    status.TextChanged -= stopped;
+                    clickLater();
+                };
+                status.TextChanged += stopped;
+                button.PerformClick();
+            });
+            waitForTheClick();
+            Ui.WaitFor(() => button.Text == "DisConnect", "the new connection");
+            Ui.Do(() => button.PerformClick());
+
+            // Stop, and Connect while the scan thread reports from its wait loop.
+            Ui.Do(() =>
+            {
+                button.PerformClick();
+                button.PerformClick();
+                clickLater();
+            });
+            waitForTheClick();
         }
 
         [Fact]

@@ -50,6 +50,15 @@ namespace QRCode_Reader.Tests
             Assert.Equal("Write configuration failed！", Ui.CloseMessageBox());
             Assert.Contains("The valid time of the QR code is error", File.ReadAllText(Path.Combine(Folder, "logcat.txt")));
             Assert.DoesNotContain(Frames(), line => line.StartsWith("0: 8"));
+
+            Ui.WaitFor(() => Ui.Get<Button>(form, "mBtnDownload").Text == "Download", "the failed download to end");
+            parameters = CfgParametersUtils.GetDefaultParameters("M");
+            parameters.Setting3_CpuKid = "x";
+            WriteCfg("M", parameters);
+            Ui.Click(form, "mBtnDownload");
+            Assert.Equal("The CPU key ID is input error, please input a decimal number!", Ui.CloseMessageBox());
+            Assert.Equal("Write configuration failed！", Ui.CloseMessageBox());
+            Assert.DoesNotContain(Frames(), line => line.StartsWith("0: 80") || line.StartsWith("0: 83"));
         }
     }
 }

@@ -55,7 +55,14 @@ namespace QRCode_Reader.Tests
             var data = Encoding.UTF8.GetBytes("open the door, please");
             byte[] cipher = TripleDESHelper.Des3EncodeCBC(key, iv, data);
             Assert.NotEqual(data, cipher.Take(data.Length).ToArray());
-            Assert.Equal(data, TripleDESHelper.Des3DecodeCBC(key, iv, cipher).Take(data.Length).ToArray());
+            Assert.Equal(data, TripleDESHelper.Des3DecodeCBC(key, iv, cipher));
+        }
+
+        [Fact]
+        public void HexCheckAcceptsOnlyHexDigits()
+        {
+            Assert.True(Utils.IsHexNumber("0102AbFf"));
+            Assert.False(Utils.IsHexNumber("12G4"));
         }
 
         [Fact]
@@ -82,6 +89,14 @@ namespace QRCode_Reader.Tests
             Ui.Post(() => answer = MyMessageBox.ShowQuestion("Overwrite?"));
             Ui.CloseMessageBox("mBtnCancel");
             Ui.WaitFor(() => answer == MyMessageBox.MyMessageBoxStatus.CANCEL && !Ui.Call(() => System.Windows.Forms.Application.OpenForms.OfType<MyMessageBox>().Any()), "CANCEL answer");
+
+            // Closing the window with its close box is no confirmation.
+            answer = MyMessageBox.MyMessageBoxStatus.OK;
+            Ui.Post(() => answer = MyMessageBox.ShowQuestion("Overwrite?"));
+            var box = Ui.WaitForForm<MyMessageBox>();
+            Ui.Do(() => box.Close());
+            Ui.WaitFor(() => !Ui.Busy, "the closed box");
+            Assert.Equal(MyMessageBox.MyMessageBoxStatus.CANCEL, answer);
         }
     }
 }

@@ -29,8 +29,8 @@ namespace QRCode_Reader.Tests
 
         public virtual void Dispose()
         {
-            // A download's worker resets the Download button from inside the form's lock, which
-            // FormClosing takes too: closing before that reset would wait on it for ever.
+            // A download's worker resets the Download button last, so its frames and boxes are all
+            // done before the forms close.
             Ui.WaitFor(() => Application.OpenForms.OfType<ConnnectForm>().All(f => Ui.Get<Button>(f, "mBtnDownload").Text == "Download"), "the download to end");
             // Closing, newest first, ends each modal loop and so the posted click that opened it.
             Ui.Do(() =>

@@ -215,13 +215,15 @@ namespace QRCode_Reader.FormUI
 				// Stop takes effect.
 				for (i = 0; i < 15; i++)
 				{
+					bool running;
 					lock (mLockObject)
 					{
-						if (!mIsRunning)
-						{
-							WriteLogcat("Stop connect...", 0);
-							return;
-						}
+						running = mIsRunning;
+					}
+					if (!running)
+					{
+						WriteLogcat("Stop connect...", 0);
+						return;
 					}
 					Thread.Sleep(50);
 				}
@@ -250,13 +252,15 @@ namespace QRCode_Reader.FormUI
 					// returning early on Stop.
 					for (i = 0; i < 20; i++)
 					{
+						bool running;
 						lock (mLockObject)
 						{
-							if (!mIsRunning)
-							{
-								WriteLogcat("Stop connection", 0);
-								return;
-							}
+							running = mIsRunning;
+						}
+						if (!running)
+						{
+							WriteLogcat("Stop connection", 0);
+							return;
 						}
 
 						Thread.Sleep(50);
@@ -272,7 +276,7 @@ namespace QRCode_Reader.FormUI
 					data[outputStreamLen++] = 0x12;
 					data[outputStreamLen++] = 0x00;
 					status = UsbHidHelper.ReaderTransfer(mComAddr, ref data[0], outputStreamLen, ref inputStream[0], ref inputStreamLen, inputStream.Length);
-					if ((status != 0) || receiveCount[0] == 2)
+					if ((status != 0) || inputStreamLen == 2)
 					{
 						UsbHidHelper.DeviceExitCommunicate();
 						WriteLogcat("Failed to connect to the QR code device.", 1);
@@ -291,14 +295,18 @@ namespace QRCode_Reader.FormUI
 			}
 			finally
 			{
+				bool connected;
 				lock (mLockObject)
 				{
 					mIsRunning = false;
-					HandleMessage(3, null);
-					if (!mIsConnected)
-					{
-						HandleMessage(2, null);
-					}
+					connected = mIsConnected;
+				}
+				// The window is updated outside the lock, which a click on the UI thread may be
+				// waiting for.
+				HandleMessage(3, null);
+				if (!connected)
+				{
+					HandleMessage(2, null);
 				}
 			}
 		}
@@ -601,6 +609,10 @@ namespace QRCode_Reader.FormUI
                 MessageBox.Show(ex.Message);
                 return;
             }
+            lock (mLockObject)
+            {
+                mIsLoading = true;
+            }
             Thread loadingThread = new Thread(LoadingThread);
             loadingThread.Start();
         }
@@ -635,8 +647,8 @@ namespace QRCode_Reader.FormUI
             lock (mLockObject)
             {
                 mIsLoading = false;
-                HandleMessage(9, "");
             }
+            HandleMessage(9, "");
         }
 
         private void SetParameters1(PageConfigerParameters parameters)
@@ -858,8 +870,8 @@ namespace QRCode_Reader.FormUI
             }
             catch (Exception ex)
             {
-                MyMessageBox.ShowMessage(ex.Message + "!");
-                return;
+                HandleMessage(7, ex.Message + "!");
+                throw;
             }
 
             mOutputStreamLength = 0;

@@ -29,10 +29,10 @@ namespace QRCode_Reader.FormUI
 		}
 
 		/// <summary>
-		/// Starts as OK, the default enum value, so a dialog closed without pressing Cancel reports
-		/// OK.
+		/// Starts as CANCEL, so only an OK button reports OK and a dialog closed with its close box
+		/// reports CANCEL.
 		/// </summary>
-		private MyMessageBox.MyMessageBoxStatus mMyMessageBoxSateus;
+		private MyMessageBox.MyMessageBoxStatus mMyMessageBoxSateus = MyMessageBox.MyMessageBoxStatus.CANCEL;
 
 		private IContainer components;
 
@@ -121,12 +121,13 @@ namespace QRCode_Reader.FormUI
 
 		/// <summary>
 		/// ShowDialog keeps the caller waiting until Close is called from a button handler or the
-		/// user closes the window.
+		/// user closes the window. A closed dialog is not disposed by Close, so it is disposed here.
 		/// </summary>
 		private void ShowDlg()
 		{
 			base.StartPosition = FormStartPosition.CenterScreen;
 			base.ShowDialog();
+			base.Dispose();
 		}
 
 		private MyMessageBox(MyMessageBox.MyMessageBoxStyle style, string caption, string message)

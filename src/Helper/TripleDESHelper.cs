@@ -37,7 +37,7 @@ namespace QRCode_Reader.Helper
             }
             catch (Exception)
             {
-                return null;
+                throw;
             }
             finally
             {
@@ -76,7 +76,7 @@ namespace QRCode_Reader.Helper
             }
             catch (Exception)
             {
-                return null;
+                throw;
             }
             finally
             {
@@ -227,9 +227,9 @@ namespace QRCode_Reader.Helper
                 DES.Mode = CipherMode.CBC;
                 DES.Padding = PaddingMode.PKCS7;
                 CryptoStream cryptostreamDecr = new CryptoStream(ms, DES.CreateDecryptor(key, iv), CryptoStreamMode.Read);
-                byte[] a = new byte[data.Length];
-                cryptostreamDecr.Read(a, 0, a.Length);
-                return a;
+                System.IO.MemoryStream plain = new System.IO.MemoryStream();
+                cryptostreamDecr.CopyTo(plain);
+                return plain.ToArray();
             }
             catch (CryptographicException e)
             {

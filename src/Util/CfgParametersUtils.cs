@@ -442,11 +442,11 @@ namespace QRCode_Reader.Util
                     pageConfigerParameters.Setting4_TextEncoding;
                 readerOperFormCfgParameters.VoiceType = pageConfigerParameters.Setting4_VoiceType;
 
-                // All pages are fetched and null-checked before any SetCfgParameters call, so a
-                // missing page leaves the others unchanged. After that the pages are updated one
-                // by one. If Convert.ToBoolean rejects the mode value, pages 1 and 2 already show
-                // the file's values and the rest do not. Both card pages receive the file's values
-                // whatever the mode, and SetMode is applied after them.
+                // All pages are fetched and null-checked, and the mode value is parsed, before any
+                // SetCfgParameters call, so a missing page or a mode that Convert.ToBoolean rejects
+                // leaves every page unchanged. After that the pages are updated one by one. Both
+                // card pages receive the file's values whatever the mode, and SetMode is applied
+                // after them.
                 var deviceOper1Form = (DeviceOper1Form)FormFactory.CreateForm((int)FormFactory.Form.FORM_DEVICE_1);
                 if (deviceOper1Form == null)
                 {
@@ -477,12 +477,12 @@ namespace QRCode_Reader.Util
                 {
                     throw new Exception("子窗体4对象为空");
                 }
+                //方式选择
+                bool bMode = Convert.ToBoolean(pageConfigerParameters.Setting3_IsOpenDevelopMode);
                 //子窗体1参数显示
                 deviceOper1Form.SetCfgParameters(deviceOper1FormCfgParameters);
                 //子窗体2参数显示
                 deviceOper2Form.SetCfgParameters(deviceOper2FormCfgParameters);
-                //方式选择
-                bool bMode = Convert.ToBoolean(pageConfigerParameters.Setting3_IsOpenDevelopMode);
                 //子窗体3-2参数显示
                 deviceOper32Form.SetCfgParameters(deviceOper32FormCfgParameters);
                 //子窗体3-1参数显示

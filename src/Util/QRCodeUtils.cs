@@ -93,7 +93,7 @@ namespace QRCode_Reader.Util
             {
                 throw new Exception("数据为空或数据不是8的倍数");
             }
-            var key = ASCStringToByteArray("YOUR_24_CHAR_3DES_KEY___");
+            var key = ASCStringToByteArray(System.Configuration.ConfigurationManager.AppSettings["QRCodeEncryptKey"]);
             int id = src.Length / 8;
             var dst = new byte[id * 8];
             var temp = new byte[8];

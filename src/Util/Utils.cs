@@ -12,7 +12,7 @@ namespace QRCode_Reader.Util
 
         public static bool IsHexNumber(string str)
         {
-            return System.Text.RegularExpressions.Regex.IsMatch(str, PATTERN);
+            return !System.Text.RegularExpressions.Regex.IsMatch(str, PATTERN);
         }
 
         public static byte[] ASCStringToByteArray(string str)
@@ -282,7 +282,7 @@ namespace QRCode_Reader.Util
         public static byte GetRandomToByte()
         {
             Random random = new Random(Guid.NewGuid().GetHashCode());
-            return (byte)random.Next(0, 255);
+            return (byte)random.Next(0, 256);
         }
 
         /// <summary>

@@ -57,7 +57,7 @@ namespace QRCode_Reader.Tests
             Assert.Equal("close", Frames().Last());
 
             // A 2-byte reply carries no version.
-            System.Environment.SetEnvironmentVariable("QRLIB_VERSION", "V1");
+            Environment.SetEnvironmentVariable("QRLIB_VERSION", "V1");
             Ui.Do(() => Ui.Get<Button>(form, "mBtnConnect").PerformClick());
             Ui.WaitFor(() => Ui.Get<Label>(form, "mLabBtnShowMainForm").Enabled, "the failed connection");
             Ui.Do(() =>

@@ -271,7 +271,6 @@ namespace QRCode_Reader.FormUI
 
 					byte[] inputStream = new byte[0xff];
 					int inputStreamLen = 0;
-					int[] receiveCount = new int[2];
 					// 0x12 0x00 is the version request, also used in GetVersion.
 					data[outputStreamLen++] = 0x12;
 					data[outputStreamLen++] = 0x00;

@@ -44,12 +44,12 @@ namespace QRCode_Reader.FormUI
         /// </summary>
         public String mVerMode = "M";     
 
-		private System.Timers.Timer mTimer2 = new System.Timers.Timer();
+		private System.Timers.Timer mTimer = new System.Timers.Timer();
 		public ConnnectForm()
 		{
 			InitializeComponent();
 
-            base.SysBottomClick += new CCWin.CCSkinMain.SysBottomEventHandler(FrmMain_SysBottomClick);
+            base.SysBottomClick += new CCWin.CCSkinMain.SysBottomEventHandler(ConnnectForm_SysBottomClick);
 
 			for (int i = 0; i <= 255; i++)
 			{
@@ -323,17 +323,17 @@ namespace QRCode_Reader.FormUI
 			{
 				// The port list is built off the UI thread, and each menu item is added through
 				// Invoke.
-				SetPortLx();
+				SetPortList();
 			});
-			mTimer2.Interval = 3000.0;
-			mTimer2.Elapsed += new System.Timers.ElapsedEventHandler(mTimer1_Tick);
+			mTimer.Interval = 3000.0;
+			mTimer.Elapsed += new System.Timers.ElapsedEventHandler(mTimer_Tick);
 			mLabStatus.Text = "";
 			Factory.FormFactory.InitForm();
 		}
-		private void mTimer1_Tick(object sender, System.Timers.ElapsedEventArgs e)
+		private void mTimer_Tick(object sender, System.Timers.ElapsedEventArgs e)
 		{
-			mTimer2.Enabled = false;
-			mTimer2.Stop();
+			mTimer.Enabled = false;
+			mTimer.Stop();
 			WriteLogcat();
 		}
 
@@ -360,10 +360,10 @@ namespace QRCode_Reader.FormUI
 					}
 					// The timer is restarted on every message, so the 3 s count starts from the
 					// newest one.
-					mTimer2.Enabled = false;
-					mTimer2.Stop();
-					mTimer2.Enabled = true;
-					mTimer2.Start();
+					mTimer.Enabled = false;
+					mTimer.Stop();
+					mTimer.Enabled = true;
+					mTimer.Start();
 				}
 			}
 			catch (Exception)
@@ -391,7 +391,7 @@ namespace QRCode_Reader.FormUI
 			}
 		}
 
-        private void FrmMain_SysBottomClick(object sender, SysButtonEventArgs e)
+        private void ConnnectForm_SysBottomClick(object sender, SysButtonEventArgs e)
         {
             Point pt = this.PointToScreen(e.SysButton.Location);
             pt.Y = pt.Y + e.SysButton.Size.Height + 1;
@@ -414,44 +414,44 @@ namespace QRCode_Reader.FormUI
             MenuId2.Show(this.mTextBaud, -2, this.mTextBaud.Height + 10);
         }
 
-        private void SetPortLx()
+        private void SetPortList()
         {
             String[] ports = SerialPortHelper.GetSerialPort();
 
-            ToolStripMenuItem tag = new ToolStripMenuItem();
-            tag.AutoSize = false;
-            tag.Size = new Size(283, 30);
-            tag.Tag = "USB-HID";
-            tag.Text = "USB-HID";
-            tag.Image = Resources.btm2;
-            tag.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            tag.Click += item_Click;
-            // Invoke is synchronous, so each lambda adds its item before `tag` is reassigned for
-            // the next one. An asynchronous call could add the same item twice.
+            ToolStripMenuItem item = new ToolStripMenuItem();
+            item.AutoSize = false;
+            item.Size = new Size(283, 30);
+            item.Tag = "USB-HID";
+            item.Text = "USB-HID";
+            item.Image = Resources.btm2;
+            item.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            item.Click += portItem_Click;
+            // Invoke is synchronous, so each lambda adds its menu item before `item` is reassigned
+            // for the next one. An asynchronous call could add the same item twice.
             this.Invoke(new MethodInvoker(() =>
             {
                 // The menu is not auto-sized, so it grows by the 30-pixel height of each added
                 // item.
                 this.MenuId.Height += 30;
-                this.MenuId.Items.Add(tag);
+                this.MenuId.Items.Add(item);
             }));
             if (ports.Length != 0)
             {
                 for (int i = 0; i < ports.Length; i++)
                 {
 
-                    tag = new ToolStripMenuItem();
-                    tag.AutoSize = false;
-                    tag.Size = new Size(283, 30);
-                    tag.Tag = ports[i];
-                    tag.Text = ports[i];
-                    tag.Image = Resources.btm2;
-                    tag.Font = new Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-                    tag.Click += item_Click;
+                    item = new ToolStripMenuItem();
+                    item.AutoSize = false;
+                    item.Size = new Size(283, 30);
+                    item.Tag = ports[i];
+                    item.Text = ports[i];
+                    item.Image = Resources.btm2;
+                    item.Font = new Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+                    item.Click += portItem_Click;
                     this.Invoke(new MethodInvoker(() =>
                     {
                         this.MenuId.Height += 30;
-                        this.MenuId.Items.Add(tag);
+                        this.MenuId.Items.Add(item);
                     }));
                 }
             }
@@ -461,34 +461,34 @@ namespace QRCode_Reader.FormUI
             for (int i = 0; i < baudRates.Length; i++)
             {
 
-                tag = new ToolStripMenuItem();
-                tag.AutoSize = false;
-                tag.Size = new Size(283, 30);
-                tag.Tag = baudRates[i];
-                tag.Text = baudRates[i];
-                tag.Image = Resources.btm2;
-                tag.Font = new Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-                tag.Click += item_Click2;
+                item = new ToolStripMenuItem();
+                item.AutoSize = false;
+                item.Size = new Size(283, 30);
+                item.Tag = baudRates[i];
+                item.Text = baudRates[i];
+                item.Image = Resources.btm2;
+                item.Font = new Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+                item.Click += baudItem_Click;
                 this.Invoke(new MethodInvoker(() =>
                 {
                     this.MenuId2.Height += 30;
-                    this.MenuId2.Items.Add(tag);
+                    this.MenuId2.Items.Add(item);
                 }));
             }
                 
         }
 
-        private void item_Click(object sender, EventArgs e)
+        private void portItem_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem tag = (ToolStripMenuItem)sender;
-            mTextComm.Text = tag.Tag.ToString();
+            ToolStripMenuItem item = (ToolStripMenuItem)sender;
+            mTextComm.Text = item.Tag.ToString();
             this.mBtnComm.Focus();
         }
 
-        private void item_Click2(object sender, EventArgs e)
+        private void baudItem_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem tag = (ToolStripMenuItem)sender;
-            mTextBaud.Text = tag.Tag.ToString(); ;
+            ToolStripMenuItem item = (ToolStripMenuItem)sender;
+            mTextBaud.Text = item.Tag.ToString();
             this.mBtnBaud.Focus();
         }
 
@@ -585,13 +585,13 @@ namespace QRCode_Reader.FormUI
             // Settings are read from config\<variant>\cfg.json under the current directory. The
             // folder is created if it is missing, so the file can be placed there. The download is
             // then refused until the file exists.
-            String CFG_DIR = Directory.GetCurrentDirectory() + "\\config\\" + version;
+            String cfgDir = Directory.GetCurrentDirectory() + "\\config\\" + version;
 
-            if (!Directory.Exists(CFG_DIR))
+            if (!Directory.Exists(cfgDir))
             {
-                Directory.CreateDirectory(CFG_DIR);
+                Directory.CreateDirectory(cfgDir);
             }
-            string cfgPath = CFG_DIR + "\\cfg.json";
+            string cfgPath = cfgDir + "\\cfg.json";
             if (!File.Exists(cfgPath))
             {
                 MessageBox.Show("In the directory " + cfgPath + " cfg.json configuration file no found！");
@@ -632,8 +632,8 @@ namespace QRCode_Reader.FormUI
             {
                 SetQRCodeParameters(mCfgParameters);
                 SetWGParameters(mCfgParameters);
-                SetParameters3(mCfgParameters);
-                SetParameters1(mCfgParameters);
+                SetCardParameters(mCfgParameters);
+                SetDeviceParameters(mCfgParameters);
                 WriteLogcat("Download configuration succeeded ...", 0);
                 HandleMessage(7, "Download configuration is complete！");
             }
@@ -650,7 +650,7 @@ namespace QRCode_Reader.FormUI
             HandleMessage(9, "");
         }
 
-        private void SetParameters1(PageConfigerParameters parameters)
+        private void SetDeviceParameters(PageConfigerParameters parameters)
         {
             mOutputStreamLength = 0;
             Array.Clear(mOutputStream, 0, mOutputStream.Length);
@@ -659,25 +659,25 @@ namespace QRCode_Reader.FormUI
             int io1Function = 0;
             int mainPowerOffInOutControl = 0;
             int io2Function = 0;
-            int io2OutputStatusDuringOperatio = 0;
+            int io2OutputStatusDuringOperation = 0;
             int hidFunctionSwitch = 0;
-            int wieger2FunctionSwitch = 0;
+            int wiegand2FunctionSwitch = 0;
             // This bit layout puts io1 in bit 0, HID in bit 1, bit 3 for power-off control, and
             // WG2 in bit 5. Bits 2 and 4 are always 0 because their inputs are fixed at 0. For
             // example, io1 = 1, HID = 1 and WG = 1 give 0x23.
             io1Function = Convert.ToInt32(parameters.Setting1_RS485FunctionSwitch);
             mainPowerOffInOutControl = Convert.ToInt32(parameters.Setting1_RS485AutWorkSwitch);
             io2Function = 0;
-            io2OutputStatusDuringOperatio = 0;
+            io2OutputStatusDuringOperation = 0;
             hidFunctionSwitch = Convert.ToInt32(parameters.Setting1_HIDFunctionSwitch);
 
-            wieger2FunctionSwitch = Convert.ToInt32(parameters.Setting1_WGFunctionSwitch);
+            wiegand2FunctionSwitch = Convert.ToInt32(parameters.Setting1_WGFunctionSwitch);
             mOutputStream[mOutputStreamLength++] = 0x83;
             mOutputStream[mOutputStreamLength++] = 0x01;
             mOutputStream[mOutputStreamLength++] = (byte)mSetAddr;
             mOutputStream[mOutputStreamLength++] = (byte)Convert.ToInt32(parameters.Setting1_OpenDoorDurationTime);
             mOutputStream[mOutputStreamLength++] = 0;
-            mOutputStream[mOutputStreamLength++] = (byte)((io1Function & 0x01) | (hidFunctionSwitch << 1 & 0x02) | (io2OutputStatusDuringOperatio << 2 & 0x04) | (mainPowerOffInOutControl << 3 & 0x08) | (io2Function << 4 & 0x10) | (wieger2FunctionSwitch << 5 & 0x20));
+            mOutputStream[mOutputStreamLength++] = (byte)((io1Function & 0x01) | (hidFunctionSwitch << 1 & 0x02) | (io2OutputStatusDuringOperation << 2 & 0x04) | (mainPowerOffInOutControl << 3 & 0x08) | (io2Function << 4 & 0x10) | (wiegand2FunctionSwitch << 5 & 0x20));
             // The stored index is sent plus one, so index 0 goes out as 1.
             mOutputStream[mOutputStreamLength++] = (byte)Convert.ToInt32((Convert.ToInt32(parameters.Setting1_ReaderWorkMode) + 1));
             try
@@ -805,13 +805,13 @@ namespace QRCode_Reader.FormUI
                 throw new Exception("Failed to write WG parameters configuration");
             }
         }
-        private void SetParameters3(PageConfigerParameters parameters)
+        private void SetCardParameters(PageConfigerParameters parameters)
         {
             byte[] cpuAuthKey = null;
             byte[] mfAuthKey = null;
-            byte[] camDirFile = null;
-            int camFile = 0;
-            byte camKeyId = 0;
+            byte[] cpuDirFile = null;
+            int cpuFileId = 0;
+            byte cpuKeyId = 0;
             try
             {
                 try
@@ -834,7 +834,7 @@ namespace QRCode_Reader.FormUI
 
                 try
                 {
-                    camDirFile = Utils.HexStringToByteArray(parameters.Setting3_CpuAid);
+                    cpuDirFile = Utils.HexStringToByteArray(parameters.Setting3_CpuAid);
                 }
                 catch (Exception)
                 {
@@ -843,7 +843,7 @@ namespace QRCode_Reader.FormUI
 
                 try
                 {
-                    camFile = Convert.ToInt32(parameters.Setting3_CpuFid);
+                    cpuFileId = Convert.ToInt32(parameters.Setting3_CpuFid);
                 }
                 catch (Exception)
                 {
@@ -852,17 +852,17 @@ namespace QRCode_Reader.FormUI
 
                 try
                 {
-                    camKeyId = Convert.ToByte(parameters.Setting3_CpuKid);
+                    cpuKeyId = Convert.ToByte(parameters.Setting3_CpuKid);
                 }
                 catch (Exception)
                 {
                     throw new Exception("The CPU key ID is input error, please input a decimal number");
                 }
-                if (camKeyId < 0 || camKeyId > 32)
+                if (cpuKeyId < 0 || cpuKeyId > 32)
                 {
                     throw new Exception("The CPU key ID is input error. Please input a number from 0-32.");
                 }
-                if (camFile < 0 || camFile > 65535)
+                if (cpuFileId < 0 || cpuFileId > 65535)
                 {
                     throw new Exception("CPU file ID input error, please input a number from 0-65535");
                 }
@@ -890,12 +890,12 @@ namespace QRCode_Reader.FormUI
             mOutputStreamLength += 16;
             // The first two bytes of the directory value go out in swapped order, so at least two
             // hex bytes are needed. For example, "3F00" is sent as 0x00, 0x3F.
-            mOutputStream[mOutputStreamLength++] = camDirFile[1];
-            mOutputStream[mOutputStreamLength++] = camDirFile[0];
+            mOutputStream[mOutputStreamLength++] = cpuDirFile[1];
+            mOutputStream[mOutputStreamLength++] = cpuDirFile[0];
             // The file id is sent low byte first. For example, 4660 (0x1234) goes out as 0x34 then
             // 0x12. The range check above keeps it within these two bytes.
-            mOutputStream[mOutputStreamLength++] = (byte)((camFile) & 0xff);
-            mOutputStream[mOutputStreamLength++] = (byte)(((camFile) >> 0x08) & 0xff);
+            mOutputStream[mOutputStreamLength++] = (byte)((cpuFileId) & 0xff);
+            mOutputStream[mOutputStreamLength++] = (byte)(((cpuFileId) >> 0x08) & 0xff);
 
             // Read mode 9 is sent as 0x80. Other modes are sent as their number.
             if (Convert.ToInt32(parameters.Setting3_ReadCardMode) == 9)
@@ -959,7 +959,7 @@ namespace QRCode_Reader.FormUI
             mOutputStream[mOutputStreamLength++] = (byte)Convert.ToInt32((Convert.ToInt32(parameters.Setting3_PriorSelect)));
 
             mOutputStream[mOutputStreamLength++] = (byte)0;
-            mOutputStream[mOutputStreamLength++] = camKeyId;
+            mOutputStream[mOutputStreamLength++] = cpuKeyId;
             mOutputStream[mOutputStreamLength++] = (byte)Convert.ToInt32((Convert.ToInt32(parameters.Setting3_ContentStart)));
             // The length fields here and below are sent plus one, so a stored 0 goes out as 1.
             mOutputStream[mOutputStreamLength++] = (byte)(Convert.ToInt32(parameters.Setting3_ContentLength) + 1);
@@ -984,20 +984,20 @@ namespace QRCode_Reader.FormUI
 
             // Any positive reserve value sets its bit: 4-byte UID in bit 0, 8-byte UID in bit 1,
             // content in bit 2.
-            int temp = 0;
+            int reserveFlags = 0;
             if (Convert.ToInt32(parameters.Setting3_4UidReserve) > 0)
             {
-                temp |= (0x01);
+                reserveFlags |= (0x01);
             }
             if (Convert.ToInt32(parameters.Setting3_8UidReserve) > 0)
             {
-                temp |= (0x02);
+                reserveFlags |= (0x02);
             }
             if (Convert.ToInt32(parameters.Setting3_ContentReserve) > 0)
             {
-                temp |= (0x04);
+                reserveFlags |= (0x04);
             }
-            mOutputStream[mOutputStreamLength++] = (byte)temp;
+            mOutputStream[mOutputStreamLength++] = (byte)reserveFlags;
 
 
             if (parameters.Setting3_NFC.Equals("true"))
@@ -1138,19 +1138,19 @@ namespace QRCode_Reader.FormUI
 
         private string GetVerMode()
         {
-            String FirmewareVersion = GetVersion();
+            String firmwareVersion = GetVersion();
             String version = "";
             // The checks run in the order A, M, E, and the first match wins. For example, "V1.2M"
             // gives "M", while a string holding both A and M gives "A".
-            if (FirmewareVersion.Contains("A"))
+            if (firmwareVersion.Contains("A"))
             {
                 version = "A";
             }
-            else if (FirmewareVersion.Contains("M"))
+            else if (firmwareVersion.Contains("M"))
             {
                 version = "M";
             }
-            else if (FirmewareVersion.Contains("E"))
+            else if (firmwareVersion.Contains("E"))
             {
                 version = "E";
             }

@@ -12,6 +12,7 @@ using QRCode_Reader.Service;
 using QRCode_Reader.Configer;
 using QRCode_Reader.Properties;
 using QRCode_Reader.Factory;
+using QRCode_Reader.Static;
 using System.IO.Ports;
 namespace QRCode_Reader.FormUI
 {
@@ -328,7 +329,7 @@ namespace QRCode_Reader.FormUI
 			mTimer.Interval = 3000.0;
 			mTimer.Elapsed += new System.Timers.ElapsedEventHandler(mTimer_Tick);
 			mLabStatus.Text = "";
-			Factory.FormFactory.InitForm();
+			FormFactory.InitForm();
 		}
 		private void mTimer_Tick(object sender, System.Timers.ElapsedEventArgs e)
 		{
@@ -656,22 +657,16 @@ namespace QRCode_Reader.FormUI
             Array.Clear(mOutputStream, 0, mOutputStream.Length);
             Array.Clear(mInputStream, 0, mInputStream.Length);
             mInputStreamLen = 0;
-            int io1Function = 0;
-            int mainPowerOffInOutControl = 0;
-            int io2Function = 0;
-            int io2OutputStatusDuringOperation = 0;
-            int hidFunctionSwitch = 0;
-            int wiegand2FunctionSwitch = 0;
             // This bit layout puts io1 in bit 0, HID in bit 1, bit 3 for power-off control, and
             // WG2 in bit 5. Bits 2 and 4 are always 0 because their inputs are fixed at 0. For
             // example, io1 = 1, HID = 1 and WG = 1 give 0x23.
-            io1Function = Convert.ToInt32(parameters.Setting1_RS485FunctionSwitch);
-            mainPowerOffInOutControl = Convert.ToInt32(parameters.Setting1_RS485AutWorkSwitch);
-            io2Function = 0;
-            io2OutputStatusDuringOperation = 0;
-            hidFunctionSwitch = Convert.ToInt32(parameters.Setting1_HIDFunctionSwitch);
+            int io1Function = Convert.ToInt32(parameters.Setting1_RS485FunctionSwitch);
+            int mainPowerOffInOutControl = Convert.ToInt32(parameters.Setting1_RS485AutWorkSwitch);
+            int io2Function = 0;
+            int io2OutputStatusDuringOperation = 0;
+            int hidFunctionSwitch = Convert.ToInt32(parameters.Setting1_HIDFunctionSwitch);
 
-            wiegand2FunctionSwitch = Convert.ToInt32(parameters.Setting1_WGFunctionSwitch);
+            int wiegand2FunctionSwitch = Convert.ToInt32(parameters.Setting1_WGFunctionSwitch);
             mOutputStream[mOutputStreamLength++] = 0x83;
             mOutputStream[mOutputStreamLength++] = 0x01;
             mOutputStream[mOutputStreamLength++] = (byte)mSetAddr;
@@ -679,7 +674,7 @@ namespace QRCode_Reader.FormUI
             mOutputStream[mOutputStreamLength++] = 0;
             mOutputStream[mOutputStreamLength++] = (byte)((io1Function & 0x01) | (hidFunctionSwitch << 1 & 0x02) | (io2OutputStatusDuringOperation << 2 & 0x04) | (mainPowerOffInOutControl << 3 & 0x08) | (io2Function << 4 & 0x10) | (wiegand2FunctionSwitch << 5 & 0x20));
             // The stored index is sent plus one, so index 0 goes out as 1.
-            mOutputStream[mOutputStreamLength++] = (byte)Convert.ToInt32((Convert.ToInt32(parameters.Setting1_ReaderWorkMode) + 1));
+            mOutputStream[mOutputStreamLength++] = (byte)(Convert.ToInt32(parameters.Setting1_ReaderWorkMode) + 1);
             try
             {
                 // The serial number must parse to at least 6 bytes. Otherwise the copy throws, and
@@ -692,7 +687,7 @@ namespace QRCode_Reader.FormUI
             }
             // The frame is 14 bytes: 7 header and setting bytes, 6 serial bytes and the baud byte.
             mOutputStreamLength += 6;
-            mOutputStream[mOutputStreamLength++] = (byte)Convert.ToInt32((Convert.ToInt32(parameters.Setting1_Baudrate)));
+            mOutputStream[mOutputStreamLength++] = (byte)Convert.ToInt32(parameters.Setting1_Baudrate);
 
             if (UsbHidHelper.ReaderTransfer(mComAddr, ref mOutputStream[0], mOutputStreamLength, ref mInputStream[0], ref mInputStreamLen, mInputStream.Length) != 0)
             {
@@ -702,10 +697,8 @@ namespace QRCode_Reader.FormUI
 
         private void SetQRCodeParameters(PageConfigerParameters parameters)
         {
-            int timeEffect = 0;
-            int doorId = 0;
-            timeEffect = Convert.ToInt32(parameters.Setting2_QRCodeEffectiveTime);
-            doorId = Convert.ToInt32(parameters.Setting2_QRCodeDoorID);
+            int timeEffect = Convert.ToInt32(parameters.Setting2_QRCodeEffectiveTime);
+            int doorId = Convert.ToInt32(parameters.Setting2_QRCodeDoorID);
             // Both values are checked before the shared buffer is touched, because they must each
             // fit one byte.
             if (timeEffect > 255 || timeEffect < 0)
@@ -723,7 +716,7 @@ namespace QRCode_Reader.FormUI
             mOutputStream[mOutputStreamLength++] = 0x82;
             mOutputStream[mOutputStreamLength++] = 0x01;
             mOutputStream[mOutputStreamLength++] = (byte)doorId;
-            mOutputStream[mOutputStreamLength++] = (byte)Convert.ToInt32((parameters.Setting2_QRCodeDecodeKey.Length));
+            mOutputStream[mOutputStreamLength++] = (byte)parameters.Setting2_QRCodeDecodeKey.Length;
             try
             {
                 Array.Copy(Utils.ASCStringToByteArray(parameters.Setting2_QRCodeDecodeKey), 0, mOutputStream, mOutputStreamLength, parameters.Setting2_QRCodeDecodeKey.Length);
@@ -736,28 +729,28 @@ namespace QRCode_Reader.FormUI
             {
                 throw new Exception("The QR code decryption key was input error.");
             }
-            mOutputStream[mOutputStreamLength++] = (byte)Convert.ToInt32((Convert.ToInt32(parameters.Setting2_QRCodeLedMode)));
+            mOutputStream[mOutputStreamLength++] = (byte)Convert.ToInt32(parameters.Setting2_QRCodeLedMode);
             int workMode = Convert.ToInt32(parameters.Setting2_QRCodeMode);
             // Mode 0 goes out as 0x00, 1 as 0x04, and 2 as 0x05. Any other value is sent as 0x00.
             switch (workMode)
             {
                 case 0:
 
-                    mOutputStream[mOutputStreamLength++] = (byte)0x00;
+                    mOutputStream[mOutputStreamLength++] = 0x00;
                     break;
                 case 1:
-                    mOutputStream[mOutputStreamLength++] = (byte)0x04;
+                    mOutputStream[mOutputStreamLength++] = 0x04;
                     break;
                 case 2:
-                    mOutputStream[mOutputStreamLength++] = (byte)0x05;
+                    mOutputStream[mOutputStreamLength++] = 0x05;
                     break;
                 default:
-                    mOutputStream[mOutputStreamLength++] = (byte)0x00;
+                    mOutputStream[mOutputStreamLength++] = 0x00;
                     break;
             }
             mOutputStream[mOutputStreamLength++] = (byte)timeEffect;
-            mOutputStream[mOutputStreamLength++] = (byte)Convert.ToInt32((0));
-            mOutputStream[mOutputStreamLength++] = (byte)Convert.ToInt32((Convert.ToInt32(parameters.Setting2_QRRepeatTime)));
+            mOutputStream[mOutputStreamLength++] = 0;
+            mOutputStream[mOutputStreamLength++] = (byte)Convert.ToInt32(parameters.Setting2_QRRepeatTime);
 
             if (UsbHidHelper.ReaderTransfer(mComAddr, ref mOutputStream[0], mOutputStreamLength, ref mInputStream[0], ref mInputStreamLen, mInputStream.Length) != 0)
             {
@@ -900,11 +893,11 @@ namespace QRCode_Reader.FormUI
             // Read mode 9 is sent as 0x80. Other modes are sent as their number.
             if (Convert.ToInt32(parameters.Setting3_ReadCardMode) == 9)
             {
-                mOutputStream[mOutputStreamLength++] = (byte)0x80;
+                mOutputStream[mOutputStreamLength++] = 0x80;
             }
             else
             {
-                mOutputStream[mOutputStreamLength++] = (byte)Convert.ToInt32((Convert.ToInt32(parameters.Setting3_ReadCardMode)));
+                mOutputStream[mOutputStreamLength++] = (byte)Convert.ToInt32(parameters.Setting3_ReadCardMode);
             }
 
             int cardType = 0;
@@ -956,26 +949,26 @@ namespace QRCode_Reader.FormUI
 
             mOutputStream[mOutputStreamLength++] = (byte)cardType;
             mOutputStream[mOutputStreamLength++] = (byte)readCardPriority;
-            mOutputStream[mOutputStreamLength++] = (byte)Convert.ToInt32((Convert.ToInt32(parameters.Setting3_PriorSelect)));
+            mOutputStream[mOutputStreamLength++] = (byte)Convert.ToInt32(parameters.Setting3_PriorSelect);
 
-            mOutputStream[mOutputStreamLength++] = (byte)0;
+            mOutputStream[mOutputStreamLength++] = 0;
             mOutputStream[mOutputStreamLength++] = cpuKeyId;
-            mOutputStream[mOutputStreamLength++] = (byte)Convert.ToInt32((Convert.ToInt32(parameters.Setting3_ContentStart)));
+            mOutputStream[mOutputStreamLength++] = (byte)Convert.ToInt32(parameters.Setting3_ContentStart);
             // The length fields here and below are sent plus one, so a stored 0 goes out as 1.
             mOutputStream[mOutputStreamLength++] = (byte)(Convert.ToInt32(parameters.Setting3_ContentLength) + 1);
 
 
-            mOutputStream[mOutputStreamLength++] = (byte)0;
-            mOutputStream[mOutputStreamLength++] = (byte)0;
-            mOutputStream[mOutputStreamLength++] = (byte)0x00;
-            mOutputStream[mOutputStreamLength++] = (byte)0x00;
+            mOutputStream[mOutputStreamLength++] = 0;
+            mOutputStream[mOutputStreamLength++] = 0;
+            mOutputStream[mOutputStreamLength++] = 0x00;
+            mOutputStream[mOutputStreamLength++] = 0x00;
 
             mOutputStream[mOutputStreamLength++] = 0x09;
             mOutputStream[mOutputStreamLength++] = 0x09;
 
-            mOutputStream[mOutputStreamLength++] = (byte)Convert.ToInt32((Convert.ToInt32(parameters.Setting3_4UidStartByte)));
+            mOutputStream[mOutputStreamLength++] = (byte)Convert.ToInt32(parameters.Setting3_4UidStartByte);
             mOutputStream[mOutputStreamLength++] = (byte)(Convert.ToInt32(parameters.Setting3_4UidLength) + 1);
-            mOutputStream[mOutputStreamLength++] = (byte)Convert.ToInt32((Convert.ToInt32(parameters.Setting3_8UidStartByte)));
+            mOutputStream[mOutputStreamLength++] = (byte)Convert.ToInt32(parameters.Setting3_8UidStartByte);
             mOutputStream[mOutputStreamLength++] = (byte)(Convert.ToInt32(parameters.Setting3_8UidLength) + 1);
 
             // The Mifare flag goes in bit 0 and the CPU flag in bit 1.
@@ -1052,12 +1045,12 @@ namespace QRCode_Reader.FormUI
             if (Convert.ToInt32(parameters.Setting4_DoorControlMode) == 0)
             {
                 operationType = "Open the door remotely";
-                mOutputStream[mOutputStreamLength++] = (byte)1;
+                mOutputStream[mOutputStreamLength++] = 1;
             }
             else
             {
                 operationType = "Remote the door closing";
-                mOutputStream[mOutputStreamLength++] = (byte)0;
+                mOutputStream[mOutputStreamLength++] = 0;
             }
             if (UsbHidHelper.ReaderTransfer(mComAddr, ref mOutputStream[0], mOutputStreamLength, ref mInputStream[0], ref mInputStreamLen, mInputStream.Length) != 0)
             {
@@ -1121,13 +1114,13 @@ namespace QRCode_Reader.FormUI
         {
             int inputLength = 2;
             Byte[] sendData = new Byte[50];
-            sendData[0] = (byte)0x12;
-            sendData[1] = (byte)0x0000;
+            sendData[0] = 0x12;
+            sendData[1] = 0x00;
             Byte[] recvData = new Byte[50];
 
             // inputLength is both the send length (2) and, by ref, the reply length. A 2-byte
-            // reply counts as no version. Address 0xFF is used here, not mComAddr.
-            if (UsbHidHelper.ReaderTransfer(0xFF, ref sendData[0], inputLength, ref recvData[0], ref inputLength, 50) != 0 || (inputLength == 2))
+            // reply counts as no version. The global address 0xFF is used here, not mComAddr.
+            if (UsbHidHelper.ReaderTransfer(StaticGlobalValue.GlobalDeviceAddress, ref sendData[0], inputLength, ref recvData[0], ref inputLength, recvData.Length) != 0 || (inputLength == 2))
             {
                 return "";
             }

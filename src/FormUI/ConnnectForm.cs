@@ -283,7 +283,7 @@ namespace QRCode_Reader.FormUI
 					}
 					else
 					{
-						HandleMessage(4, "Firmware version: " + Utils.ByteArrayTOAscallString(inputStream).TrimEnd('\0'));
+						HandleMessage(4, "Firmware version: " + Utils.ByteArrayToAsciiString(inputStream).TrimEnd('\0'));
 						WriteLogcat("Connect successful.", 0);
 						lock (mLockObject)
 						{

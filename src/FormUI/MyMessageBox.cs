@@ -32,7 +32,7 @@ namespace QRCode_Reader.FormUI
 		/// Starts as CANCEL, so only an OK button reports OK and a dialog closed with its close box
 		/// reports CANCEL.
 		/// </summary>
-		private MyMessageBox.MyMessageBoxStatus mMyMessageBoxSateus = MyMessageBox.MyMessageBoxStatus.CANCEL;
+		private MyMessageBox.MyMessageBoxStatus mMyMessageBoxStatus = MyMessageBox.MyMessageBoxStatus.CANCEL;
 
 		private IContainer components;
 
@@ -60,63 +60,63 @@ namespace QRCode_Reader.FormUI
 		{
 			MyMessageBox myMessageBox = new MyMessageBox(style, caption, message);
 			myMessageBox.ShowDlg();
-			return myMessageBox.mMyMessageBoxSateus;
+			return myMessageBox.mMyMessageBoxStatus;
 		}
 
 		public static MyMessageBox.MyMessageBoxStatus ShowError(string caption, string message)
 		{
 			MyMessageBox myMessageBox = new MyMessageBox(MyMessageBox.MyMessageBoxStyle.error, caption, message);
 			myMessageBox.ShowDlg();
-			return myMessageBox.mMyMessageBoxSateus;
+			return myMessageBox.mMyMessageBoxStatus;
 		}
 
 		public static MyMessageBox.MyMessageBoxStatus ShowError(string message)
 		{
 			MyMessageBox myMessageBox = new MyMessageBox(MyMessageBox.MyMessageBoxStyle.error, "Error", message);
 			myMessageBox.ShowDlg();
-			return myMessageBox.mMyMessageBoxSateus;
+			return myMessageBox.mMyMessageBoxStatus;
 		}
 
 		public static MyMessageBox.MyMessageBoxStatus ShowWarning(string caption, string message)
 		{
 			MyMessageBox myMessageBox = new MyMessageBox(MyMessageBox.MyMessageBoxStyle.warning, caption, message);
 			myMessageBox.ShowDlg();
-			return myMessageBox.mMyMessageBoxSateus;
+			return myMessageBox.mMyMessageBoxStatus;
 		}
 
 		public static MyMessageBox.MyMessageBoxStatus ShowWarning(string message)
 		{
 			MyMessageBox myMessageBox = new MyMessageBox(MyMessageBox.MyMessageBoxStyle.warning, "Warning", message);
 			myMessageBox.ShowDlg();
-			return myMessageBox.mMyMessageBoxSateus;
+			return myMessageBox.mMyMessageBoxStatus;
 		}
 
 		public static MyMessageBox.MyMessageBoxStatus ShowMessage(string caption, string message)
 		{
 			MyMessageBox myMessageBox = new MyMessageBox(MyMessageBox.MyMessageBoxStyle.hint, caption, message);
 			myMessageBox.ShowDlg();
-			return myMessageBox.mMyMessageBoxSateus;
+			return myMessageBox.mMyMessageBoxStatus;
 		}
 
 		public static MyMessageBox.MyMessageBoxStatus ShowMessage(string message)
 		{
 			MyMessageBox myMessageBox = new MyMessageBox(MyMessageBox.MyMessageBoxStyle.hint, "Hint", message);
 			myMessageBox.ShowDlg();
-			return myMessageBox.mMyMessageBoxSateus;
+			return myMessageBox.mMyMessageBoxStatus;
 		}
 
 		public static MyMessageBox.MyMessageBoxStatus ShowQuestion(string caption, string message)
 		{
 			MyMessageBox myMessageBox = new MyMessageBox(MyMessageBox.MyMessageBoxStyle.question, caption, message);
 			myMessageBox.ShowDlg();
-			return myMessageBox.mMyMessageBoxSateus;
+			return myMessageBox.mMyMessageBoxStatus;
 		}
 
 		public static MyMessageBox.MyMessageBoxStatus ShowQuestion(string message)
 		{
 			MyMessageBox myMessageBox = new MyMessageBox(MyMessageBox.MyMessageBoxStyle.question, "Question", message);
 			myMessageBox.ShowDlg();
-			return myMessageBox.mMyMessageBoxSateus;
+			return myMessageBox.mMyMessageBoxStatus;
 		}
 
 		/// <summary>
@@ -183,7 +183,7 @@ namespace QRCode_Reader.FormUI
 
 		private void MessageBoxForm_FormClosed(object sender, FormClosedEventArgs e)
 		{
-			this.mMyMessageBoxSateus = MyMessageBox.MyMessageBoxStatus.CANCEL;
+			this.mMyMessageBoxStatus = MyMessageBox.MyMessageBoxStatus.CANCEL;
 		}
 
 		/// <summary>
@@ -196,7 +196,7 @@ namespace QRCode_Reader.FormUI
 			{
 				return;
 			}
-			this.mMyMessageBoxSateus = MyMessageBox.MyMessageBoxStatus.OK;
+			this.mMyMessageBoxStatus = MyMessageBox.MyMessageBoxStatus.OK;
 			base.Close();
 		}
 
@@ -209,7 +209,7 @@ namespace QRCode_Reader.FormUI
 			{
 				return;
 			}
-			this.mMyMessageBoxSateus = MyMessageBox.MyMessageBoxStatus.CANCEL;
+			this.mMyMessageBoxStatus = MyMessageBox.MyMessageBoxStatus.CANCEL;
 			base.Close();
 		}
 

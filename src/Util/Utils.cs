@@ -40,9 +40,9 @@ namespace QRCode_Reader.Util
             return retstr + " " + string.Format("{0:D2}", hour) + ":" + string.Format("{0:D2}", minute) + ":" + string.Format("{0:D2}", second);
         }
 
-        public static string ByteArrayTOAscallString(byte[] ascallData)
+        public static string ByteArrayToAsciiString(byte[] asciiData)
         {
-            return ASCIIEncoding.ASCII.GetString(ascallData);
+            return ASCIIEncoding.ASCII.GetString(asciiData);
         }
 
         //结果长度为16位或32位
@@ -304,9 +304,9 @@ namespace QRCode_Reader.Util
         }
 
         //支持中文取字符串
-        public static string UTF8BytesToString(byte[] utf8Bytes, int startPos, int legnth)
+        public static string UTF8BytesToString(byte[] utf8Bytes, int startPos, int length)
         {
-            return Encoding.UTF8.GetString(GetSubByteArray(utf8Bytes, startPos, legnth));
+            return Encoding.UTF8.GetString(GetSubByteArray(utf8Bytes, startPos, length));
         }
 
         /// <summary>

@@ -133,7 +133,7 @@ namespace QRCode_Reader.Helper
                 Res = new byte[Hexa.Length / 2];
                 for (int i = 0; i < Hexa.Length; i = i + 2)
                 {
-                    Res[i / 2] = (byte)((HexaToDecimal(Hexa.Substring(i, 1).ToString()) * 16) + (HexaToDecimal(Hexa.Substring(i + 1, 1).ToString())));
+                    Res[i / 2] = (byte)((HexaToDecimal(Hexa.Substring(i, 1)) * 16) + (HexaToDecimal(Hexa.Substring(i + 1, 1))));
                 }
             }
             return Res;

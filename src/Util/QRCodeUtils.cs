@@ -94,11 +94,11 @@ namespace QRCode_Reader.Util
                 throw new Exception("数据为空或数据不是8的倍数");
             }
             var key = ASCStringToByteArray(System.Configuration.ConfigurationManager.AppSettings["QRCodeEncryptKey"]);
-            int id = src.Length / 8;
-            var dst = new byte[id * 8];
+            int blockCount = src.Length / 8;
+            var dst = new byte[blockCount * 8];
             var temp = new byte[8];
             
-            for (int i = 0; i < id; i++)
+            for (int i = 0; i < blockCount; i++)
             {
                 Array.Copy(src, 8 * i, temp, 0, 8);
                 Array.Copy(HexStringToByteArray(TripleDESHelper.TripleDESEncryptorForECB(QRCodeUtils.ByteArrayToHexString(temp), (QRCodeUtils.ByteArrayToHexString(key)))), 0, dst, (8 * i), 8);

@@ -618,15 +618,11 @@ namespace QRCode_Reader.FormUI
         }
         /// <summary>
         /// Frames go out in this order: QR, WG, card reading, then device settings. The first
-        /// exception stops the rest. mIsLoading keeps the other buttons out while the shared
-        /// buffers are in use.
+        /// exception stops the rest. mIsLoading, set by mBtnDownload_Click before this thread
+        /// starts, keeps the other buttons out while the shared buffers are in use.
         /// </summary>
         private void LoadingThread()
         {
-            lock (mLockObject)
-            {
-                mIsLoading = true;
-            }
             WriteLogcat("Please wait while downloading the configuration ...", 0);
             HandleMessage(8, "");
             try
